@@ -1,0 +1,8 @@
+namespace Keysight.LORROVIK.mmWave.PathMgmt
+{
+    public enum Direction
+    {
+        Tx,
+        Rx
+    }
+}
