@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using Keysight.LORROVIK.mmWave.PathMgmt;
 using Xunit;
@@ -16,17 +17,26 @@ namespace Tests
 
         private readonly List<string> mMessages = new List<string>();
 
-        private SwitchFabric Load(string id, string urn)
+        private SwitchFabric Load(string id, string urn, bool readOnly = false)
         {
             var file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Keysight\\S9100A\\" + id + "\\" + @"SwitchConfiguration.xml";
             if (urn != null)
             {
                 File.WriteAllText(file, $"<S9100A_Switching><AssemblyRef urn='{urn}' resource='SIM::1' systemtype='S9100A'/>{Ports}</S9100A_Switching>");
             }
+            // Root may write any file unless it is immutable.
+            if (readOnly) Process.Start("chattr", new[] { "+i", file }).WaitForExit();
             var fabric = new SwitchFabric();
             fabric.Messages += (error, message) => mMessages.Add(message);
-            fabric.LoadSwitchConfiguration(id);
-            File.Delete(file);
+            try
+            {
+                fabric.LoadSwitchConfiguration(id);
+            }
+            finally
+            {
+                if (readOnly) Process.Start("chattr", new[] { "-i", file }).WaitForExit();
+                File.Delete(file);
+            }
             return fabric;
         }
 
@@ -48,6 +58,14 @@ namespace Tests
                 "Switching from NORMAL to C1-SW2-CH1",
                 "Switching from COM1 to C1-SW1-CH1"
             }, mMessages);
+        }
+
+        [Fact]
+        public void ReadOnlyConfigurationIsLoaded()
+        {
+            var fabric = Load("switch-test-read-only", "Stubs.SimulatedSwitch, Stubs", readOnly: true);
+            fabric.ChangePath(Direction.Rx, "MW IO 1");
+            Assert.Equal(new[] { "Switching from COM1 to C1-SW1-CH1" }, mMessages);
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace Keysight.LORROVIK.mmWave.PathMgmt
 
             S9100A_Switching switchDef;
 
-            using (var fs = new FileStream(swFile, FileMode.Open))
+            using (var fs = new FileStream(swFile, FileMode.Open, FileAccess.Read))
             {
                 using (var sr = System.Xml.XmlReader.Create(fs))
                 {
