@@ -28,9 +28,10 @@ namespace Tests
         }
 
         [Fact]
-        public void MissingCableLossFileStoresNothing()
+        public void MissingCableLossFileThrowsAndStoresNothing()
         {
-            new IFCableLossReader(Path.Combine(Path.GetTempPath(), "no-such-cable-loss.csv"), "cable-missing", "rx").ReadCableLoss();
+            var reader = new IFCableLossReader(Path.Combine(Path.GetTempPath(), "no-such-cable-loss.csv"), "cable-missing", "rx");
+            Assert.Throws<FileNotFoundException>(() => reader.ReadCableLoss());
             Assert.False(CalibrationCollection.Instance.TryGetCableOffset("cable-missing", "rx", out _));
         }
 

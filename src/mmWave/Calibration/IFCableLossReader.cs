@@ -100,6 +100,7 @@ namespace Keysight.LORROVIK.mmWave.Calibration
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
