@@ -19,7 +19,9 @@ namespace Example
         {
             // 1. The installer's part: the head's switch configuration and the auxiliary LO driver.
             var folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Keysight\\S9100A\\";
-            File.Copy(Path.Combine(AppContext.BaseDirectory, "SwitchConfiguration.xml"), folder + HeadId + "\\" + @"SwitchConfiguration.xml", true);
+            var switchFile = folder + HeadId + "\\" + @"SwitchConfiguration.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(switchFile));
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "SwitchConfiguration.xml"), switchFile, true);
             File.Copy(typeof(Stubs.SimulatedAuxiliaryLO).Assembly.Location, folder + "AuxLo.dll", true);
             Console.WriteLine("Installed the switch configuration of " + HeadId + " and AuxLo.dll in " + folder);
 

@@ -13,6 +13,7 @@ namespace Tests
         [Fact]
         public void LoadFindsTheInstalledLo()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(AuxLoFile));
             File.Copy(typeof(SimulatedAuxiliaryLO).Assembly.Location, AuxLoFile, true);
             var lo = AuxiliaryLoLoader.Load();
             File.Delete(AuxLoFile);

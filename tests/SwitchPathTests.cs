@@ -20,6 +20,7 @@ namespace Tests
         private SwitchFabric Load(string id, string urn, bool readOnly = false)
         {
             var file = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Keysight\\S9100A\\" + id + "\\" + @"SwitchConfiguration.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
             if (urn != null)
             {
                 File.WriteAllText(file, $"<S9100A_Switching><AssemblyRef urn='{urn}' resource='SIM::1' systemtype='S9100A'/>{Ports}</S9100A_Switching>");
