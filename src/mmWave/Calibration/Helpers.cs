@@ -15,7 +15,7 @@ namespace Keysight.LORROVIK.mmWave.Calibration
         /// <returns>Returns <see langword="true" /> if the values differ by less than 1e-9.</returns>
         public static bool IsNearlyEqual (this double lhs, double rhs)
         {
-            return Math.Abs(lhs - rhs) < (double) (1e-9);
+            return Math.Abs(lhs - rhs) < 1e-9;
         }
 
         /// <summary>
@@ -143,9 +143,7 @@ namespace Keysight.LORROVIK.mmWave.Calibration
             {
                 return y1;
             }
-            var ret = y0 + (y1 - y0) * (x - x0) / (x1 - x0);
-
-            return ret;
+            return y0 + (y1 - y0) * (x - x0) / (x1 - x0);
         }
     }
 }
